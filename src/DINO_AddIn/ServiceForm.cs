@@ -358,12 +358,14 @@ namespace DINO_AddIn
         else
         {
           errorLabel.Text = "Service beschikbaar, maar geen model gevonden!";
+          RunButton.Enabled = false;
         }
       }
       catch (Exception ex)
       {
         // A service error starting with this text is treated as "service reachable, no model
-        // here". Run is enabled, and the combo keeps the models from the previous successful test.
+        // here". The combo keeps the models from the previous successful test, and Run is enabled
+        // only if that test found any.
         if (ex.Message.StartsWith("'Voor model '"))
         {
           modelComboBox.Text = "";
@@ -373,7 +375,7 @@ namespace DINO_AddIn
             modelComboBox.ForeColor = Color.Black;
           }
           errorLabel.Text = "Service beschikbaar, maar geen model gevonden!";
-          RunButton.Enabled = true;
+          RunButton.Enabled = models != null && models.Length > 0;
         }
         else
           modelComboBox.ForeColor = Color.Gray;

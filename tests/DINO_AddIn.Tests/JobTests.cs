@@ -43,6 +43,7 @@ namespace DINO_AddIn.Tests
       testService(service.Url, "0", "0");
       Assert.Empty(find<ComboBox>("modelComboBox").Items);
       Assert.Equal("Service beschikbaar, maar geen model gevonden!", find<Label>("errorLabel").Text);
+      Assert.False(find<Button>("RunButton").Enabled);
     }
 
     [Fact]
