@@ -448,8 +448,8 @@ namespace DINO_AddIn
     }
     private void yTextBox_TextChanged(object sender, EventArgs e)
     {
-      double x = 0.0;
-      if (double.TryParse(yTextBox.Text, out x))
+      double y = 0.0;
+      if (double.TryParse(yTextBox.Text, out y))
         yErrorLabel.Text = "";
       else if (yTextBox.Text == "")
         yErrorLabel.Text = "";
