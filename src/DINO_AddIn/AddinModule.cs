@@ -184,7 +184,6 @@ namespace DINO_AddIn
     /// </summary>
     private void Dino_CallFinished(DinoCallFinishedEventArgs responseArgs)
     {
-      GeoColumn responseData = responseArgs.geoColumn;
       try
       {
         setNewCulture();
@@ -193,7 +192,7 @@ namespace DINO_AddIn
         colOffset = ExcelApp.ActiveCell.Column - 1;
         rowOffset = ExcelApp.ActiveCell.Row - 1;
         setHeader();
-        fillSheet(responseData);
+        fillSheet(responseArgs.geoColumn);
       }
       catch (Exception ex)
       {

@@ -315,8 +315,7 @@ namespace DINO_AddIn
 
 			// The argument order differs from this method's signature: the client takes x and y
 			// before resolution.
-			GeoColumn column = service.sampleColumn(model, x, y, resolution);
-			return column;
+			return service.sampleColumn(model, x, y, resolution);
 		}
 
 		/// <summary>
